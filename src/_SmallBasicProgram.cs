@@ -70,6 +70,4 @@ internal sealed class _SmallBasicProgram {
             Microsoft.SmallBasic.Library.GraphicsWindow.Hide();
         }
     }
-    public _SmallBasicProgram() {
-    }
 }
